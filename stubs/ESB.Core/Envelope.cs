@@ -58,7 +58,6 @@ namespace ESB.Core.XMLSchemaClasses.ESBEnvelope
 			Documents.Add(oDoc);
 		}
 
-		[XmlIgnore]
 		public string XML
 		{
 			get
