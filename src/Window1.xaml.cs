@@ -59,8 +59,7 @@ namespace SampleClient
 			if (!m_bInit)
 			{
                 DirectoryInfo dir = new DirectoryInfo(System.AppDomain.CurrentDomain.BaseDirectory); 
-                string s = dir.FullName; 
-                ESBGlobalVariables.ESBRootPath = s;
+                ESBGlobalVariables.ESBRootPath = dir.FullName;
 
                 m_bInit = true;
             }
